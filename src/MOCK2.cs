@@ -182,9 +182,9 @@ namespace WindowsFormsApp1
 
 		/// <summary>
 		/// Builds one group per call from the first remaining pair. It merges all pairs touching
-		/// either end and any earlier group containing either end, then recurses until no pairs
-		/// remain. For [1,2],[2,3] the first pass takes [1,2], finds 2 and then 3, and adds the
-		/// group {2,3,1}.
+		/// either end and any earlier group containing either end or a person found through those
+		/// pairs, then recurses until no pairs remain. For [1,2],[2,3] the first pass takes [1,2],
+		/// finds 2 and then 3, and adds the group {2,3,1}.
 		/// </summary>
 		public void f_Group(List<List<int>> pDirectContactList, List<List<int>> pGroup)
 		{
@@ -213,6 +213,7 @@ namespace WindowsFormsApp1
 
 				tempContactList2.AddRange(valueDirectContactList2);
 				tempContactList2.AddRange(linkedValueDirectContactList2);
+				tempContactList1.ForEach(index => tempContactList2.AddRange(f_GetDirectContactList(pGroup, index)));
 
 				List<int> contactList = new List<int>();
 

@@ -71,5 +71,18 @@ namespace WindowsFormsApp1
 			Assert.Contains("*Group 2\nIndex3 F0 Severity:10 FIndex:0\n\n", report);
 			Assert.Contains("*RESULT\n10,0,\n", report);
 		}
+
+		[Fact]
+		public void Group_MergesEarlierGroupReachedThroughAContact()
+		{
+			string report = f_Run("5,[[1,2],[3,4],[4,5],[2,5]],[1]");
+
+			Assert.DoesNotContain("*Group 2", report);
+			for (int i = 1; i <= 5; i++)
+			{
+				Assert.Single(report.Split('\n'), line => line.StartsWith($"Index{i} "));
+			}
+			Assert.Contains("*RESULT\n20,\n", report);
+		}
 	}
 }
