@@ -31,7 +31,8 @@ namespace WindowsFormsApp1
 				string tmpList1 = targetLine.Substring(targetLine.IndexOf("]],[") + 4).Trim();
 				tmpList1 = tmpList1.Replace("[", "");
 				tmpList1 = tmpList1.Replace("]", "");
-				var temp = tmpList1.Split(',').ToList();
+				// An empty list "[]" leaves "", which gives no index instead of one empty entry.
+				var temp = tmpList1.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries).ToList();
 				temp.ForEach(value =>
 				{
 					b.Add(int.Parse(value));

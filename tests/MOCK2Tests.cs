@@ -61,6 +61,11 @@ namespace WindowsFormsApp1
 				+ "Index7 Fx Severity:0 FIndex:2147483647\n\n",
 				report);
 			Assert.Contains("*RESULT\n20,0,\n", report);
+
+			report = f_Run("2,[[1,2]],[]");
+
+			Assert.Contains("*Group 1\nIndex1 Fx Severity:0 FIndex:2147483647\nIndex2 Fx Severity:0 FIndex:2147483647\n\n", report);
+			Assert.Contains("*RESULT\n0,\n", report);
 		}
 
 		[Fact]
