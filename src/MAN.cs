@@ -68,7 +68,7 @@ namespace WindowsFormsApp1
 					}
 					else if (FX == F)
 					{
-						return $"Fx";
+						return "Fx";
 					}
 					else if (FMAX < F)
 					{
@@ -78,7 +78,7 @@ namespace WindowsFormsApp1
 					}
 					else
 					{
-						return $"N/A";
+						return "N/A";
 					}
 				}
 			}

@@ -62,7 +62,7 @@ namespace WindowsFormsApp1
 
 			List<string> testCaseList =
 				(from line in pInput.Split('\n')
-				 select (line).Trim())
+				 select line.Trim())
 				.Where(line => !string.IsNullOrEmpty(line)).ToList();
 
 			StringBuilder outputStringBuilder = new StringBuilder();
