@@ -254,7 +254,7 @@ namespace WindowsFormsApp1
 
 			int targetF = Man.FMIN;
 
-			while (Man.FMIN < pDirectContactList.Count)
+			while (0 < pDirectContactList.Count)
 			{
 				List<Man> list = pManList.Where(man => man.F == targetF).ToList();
 
