@@ -28,22 +28,22 @@ namespace WindowsFormsApp1
 				string tmpN = targetLine.Substring(0, targetLine.IndexOf(','));
 				n = int.Parse(tmpN);
 
-				string tmpList1 = targetLine.Substring(targetLine.IndexOf("]],[") + 4).Trim();
-				tmpList1 = tmpList1.Replace("[", "");
-				tmpList1 = tmpList1.Replace("]", "");
+				string tmpF0List = targetLine.Substring(targetLine.IndexOf("]],[") + 4).Trim();
+				tmpF0List = tmpF0List.Replace("[", "");
+				tmpF0List = tmpF0List.Replace("]", "");
 				// An empty list "[]" leaves "", which gives no index instead of one empty entry.
-				var temp = tmpList1.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries).ToList();
+				var temp = tmpF0List.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries).ToList();
 				temp.ForEach(value =>
 				{
 					b.Add(int.Parse(value));
 				});
 
 
-				string tmpList2 = targetLine.Substring(targetLine.IndexOf("[[")).Trim();
-				tmpList2 = tmpList2.Substring(0, tmpList2.IndexOf("]]")).Trim();
-				tmpList2 = tmpList2.Replace("[", "");
-				tmpList2 = tmpList2.Replace("]", "");
-				temp = tmpList2.Split(',').ToList();
+				string tmpDirectContactList = targetLine.Substring(targetLine.IndexOf("[[")).Trim();
+				tmpDirectContactList = tmpDirectContactList.Substring(0, tmpDirectContactList.IndexOf("]]")).Trim();
+				tmpDirectContactList = tmpDirectContactList.Replace("[", "");
+				tmpDirectContactList = tmpDirectContactList.Replace("]", "");
+				temp = tmpDirectContactList.Split(',').ToList();
 				for (int i = 0; i < temp.Count; i++)
 				{
 					// The extra ++i takes two numbers per pass, so "1,2,2,3" becomes the pairs
