@@ -201,25 +201,25 @@ namespace WindowsFormsApp1
 				List<int> valueDirectContactList = f_GetDirectContactList(pDirectContactList, value);
 				// Earlier groups that contain value are pulled out of pGroup here, so the new
 				// group replaces them.
-				List<int> valueDirectContactList2 = f_GetDirectContactList(pGroup, value);
+				List<int> valueGroupMemberList = f_GetDirectContactList(pGroup, value);
 
 				List<int> linkedValueDirectContactList = f_GetDirectContactList(pDirectContactList, linkedValue);
-				List<int> linkedValueDirectContactList2 = f_GetDirectContactList(pGroup, linkedValue);
+				List<int> linkedValueGroupMemberList = f_GetDirectContactList(pGroup, linkedValue);
 
-				List<int> tempContactList1 = new List<int>();
-				List<int> tempContactList2 = new List<int>();
+				List<int> directContactList = new List<int>();
+				List<int> groupMemberList = new List<int>();
 
-				tempContactList1.AddRange(valueDirectContactList);
-				tempContactList1.AddRange(linkedValueDirectContactList);
+				directContactList.AddRange(valueDirectContactList);
+				directContactList.AddRange(linkedValueDirectContactList);
 
-				tempContactList2.AddRange(valueDirectContactList2);
-				tempContactList2.AddRange(linkedValueDirectContactList2);
-				tempContactList1.ForEach(index => tempContactList2.AddRange(f_GetDirectContactList(pGroup, index)));
+				groupMemberList.AddRange(valueGroupMemberList);
+				groupMemberList.AddRange(linkedValueGroupMemberList);
+				directContactList.ForEach(index => groupMemberList.AddRange(f_GetDirectContactList(pGroup, index)));
 
 				List<int> contactList = new List<int>();
 
-				contactList.AddRange(tempContactList1);
-				contactList.AddRange(tempContactList2);
+				contactList.AddRange(directContactList);
+				contactList.AddRange(groupMemberList);
 
 				if (false == contactList.Contains(value))
 				{
